@@ -21,7 +21,7 @@ public class GSConfig : MonoBehaviour {
 	void Start () {
 		// The game service is set up only on mobile builds, and checkAchievments does nothing
 		// elsewhere.
-		if (gameConfigs.ForMobile) {
+		if (LoadXML.ForMobile) {
 			PlayGameServices.init ("YOUR_PLAY_GAMES_APP_ID", true, true, true);
 			
 			GPGManager.authenticationSucceededEvent += authenticationSucceededEvent;
@@ -40,7 +40,7 @@ public class GSConfig : MonoBehaviour {
 	/// </summary>
 	void OnDisable(){
 
-		if (gameConfigs.ForMobile) {
+		if (LoadXML.ForMobile) {
 						GPGManager.authenticationSucceededEvent -= authenticationSucceededEvent;
 				}
 	}
@@ -52,7 +52,7 @@ public class GSConfig : MonoBehaviour {
         isSignG = true;
 	}
 	public static void checkAchievments(){
-		if (gameConfigs.ForMobile) {
+		if (LoadXML.ForMobile) {
 
 			// Only the achievement equal to the current unlocked count is unlocked; counts below 1
 			// or above 10 unlock nothing, and lower achievements are not unlocked by this call.

@@ -225,7 +225,7 @@ public class Levelcom : MonoBehaviour
 				Debug.Log("hit__"+hit.collider.name);
 				
 				if(hit.collider.name=="UnlockALlLevels") { 
-					GoogleIAB.purchaseProduct("com.timuzsolutions.freeball3d.unlockalllevels", "payload that gets stored and returned");
+					GoogleIAB.purchaseProduct("com.calvivia.freeball3d.unlockalllevels", "payload that gets stored and returned");
 				}
 			}
 			
@@ -266,7 +266,7 @@ public class Levelcom : MonoBehaviour
 		
 		if(ShareonFB.GetScreenRect().Contains(position))
 		{
-			GameConfigs2015.shareNew();
+			gameConfigs.postOnFacebook();
 			
 		}
 	}
@@ -292,7 +292,7 @@ public class Levelcom : MonoBehaviour
 		
 		if(gameConfigs.mee)
 		{
-			gameConfigs.mee.runActions(gameConfigs.LEVELCOMPLETE_page);
+			gameConfigs.mee.runActions(LoadXML.LEVELCOMPLETE_page,Levelinc-1);
 		}
   
 	}

@@ -119,7 +119,7 @@ public class Menu1 : MonoBehaviour
 
 		if (gameConfigs.mee)
 		{
-			gameConfigs.mee.runActions(gameConfigs.MENU_page);
+			gameConfigs.mee.runActions(LoadXML.MENU_page,0);
 		}
 		
 	}
@@ -129,7 +129,7 @@ public class Menu1 : MonoBehaviour
 		
 		if(purchase.productId == "com.calvivia.freeball3d.noads")
 		{
-			PlayerPrefs.SetString(gameConfigs.NoAdsDone,"true");
+			PlayerPrefs.SetString(gameEnum.NoAds,"true");
 		}
 		if(purchase.productId == "com.calvivia.freeball3d.unlockalllevels")
 		{
@@ -164,7 +164,7 @@ public class Menu1 : MonoBehaviour
 		{
 			if( purch.productId == "com.calvivia.freeball3d.noads" )
 			{
-				PlayerPrefs.SetString(gameConfigs.NoAdsDone,"true");
+				PlayerPrefs.SetString(gameEnum.NoAds,"true");
 			}
 			if( purch.productId == "com.calvivia.freeball3d.unlockalllevels" )
 			{
@@ -243,7 +243,7 @@ public class Menu1 : MonoBehaviour
 		{
 			if (!WebViewTest.ismoreGamesShowing)
 			{
-				GameConfigs2015.shareNew();
+				gameConfigs.postOnFacebook();
 			}
 		} 
 

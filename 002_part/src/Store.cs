@@ -110,26 +110,27 @@ public class Store : MonoBehaviour {
 		// at most one purchase request.
 		if(noads.GetScreenRect().Contains(position) && !onTimeclick && lockTex1.gameObject.activeInHierarchy==true)
 		{
-			GoogleIAB.purchaseProduct("com.timuzsolutions.freeball3d.noads", "payload that gets stored and returned");
+			GoogleIAB.purchaseProduct("com.calvivia.freeball3d.noads", "payload that gets stored and returned");
 			onTimeclick=true;
 		}
 		
 		if(alllevels.GetScreenRect().Contains(position) && !onTimeclick && lockTex3.gameObject.activeInHierarchy==true)
 		{
-			GoogleIAB.purchaseProduct("com.timuzsolutions.freeball3d.unlockalllevels", "payload that gets stored and returned");
+			GoogleIAB.purchaseProduct("com.calvivia.freeball3d.unlockalllevels", "payload that gets stored and returned");
 			onTimeclick=true;
 			Debug.Log("inapp store");
 		}
 	}
 
 	void checkLocks () {
-		// Any stored value other than "true", including an unset key, leaves the badge shown.
-		if(PlayerPrefs.GetString(gameConfigs.NoAdsDone) == "true") {
+		// NoAds is the string "true" once bought; any other value, or none, leaves the badge shown.
+		// All levels bought is the int 15 under LevelsUnlocked, which holds one value a key.
+		if(PlayerPrefs.GetString(gameEnum.NoAds) == "true") {
 			// Unity's null check, so a missing badge is skipped rather than throwing.
 			if (lockTex1)
 			lockTex1.gameObject.SetActive(false);
 		}
-		if(PlayerPrefs.GetString(gameEnum.LevelsUnlocked)=="true")
+		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)==15)
 		{
 			if (lockTex3)
 			lockTex3.gameObject.SetActive(false);

@@ -336,4 +336,31 @@ public partial class TruckSelectionGUI : MonoBehaviour
 		iTween.MoveTo(Level_17.gameObject, iTween.Hash("y", Pos17_Level.y, "time", 0.9f, "delay", 0, "easetype", "spring"));
         
     }
+
+    /// <summary>
+    /// Turns the carousel one card: with IsSelLevelMoveRight every card moves one slot down (slot 1
+    /// to 17) and the next card comes to the front; with IsSelLevelMoveLeft one slot up. Swipes are
+    /// read again once a card stands at the front.
+    /// </summary>
+    void LevelSelMove()
+    {
+        if (!IsSelLevelMoveRight && !IsSelLevelMoveLeft)
+            return;
+        currentIndex = IsSelLevelMoveRight ? currentIndex % 17 + 1 : (currentIndex + 15) % 17 + 1;
+        IsSelLevelMoveRight = false;
+        IsSelLevelMoveLeft = false;
+        sw = false;
+        GUITexture[] cards = { Level_1, Level_2, Level_3, Level_4, Level_5, Level_6, Level_7, Level_8, Level_9, Level_10, Level_11, Level_12, Level_13, Level_14, Level_15, Level_16, Level_17 };
+        Vector3[] pos = { Pos1_Level, Pos2_Level, Pos3_Level, Pos4_Level, Pos5_Level, Pos6_Level, Pos7_Level, Pos8_Level, Pos9_Level, Pos10_Level, Pos11_Level, Pos12_Level, Pos13_Level, Pos14_Level, Pos15_Level, Pos16_Level, Pos17_Level };
+        Vector3[] scale = { Scale1_Level, Scale2_Level, Scale3_Level, Scale4_Level, Scale5_Level, Scale6_Level, Scale7_Level, Scale8_Level, Scale9_Level, Scale10_Level, Scale11_Level, Scale12_Level, Scale13_Level, Scale14_Level, Scale15_Level, Scale16_Level, Scale17_Level };
+        // The alpha that Start gives the card of each slot.
+        float[] alpha = { 1, 0.4f, 0.3f, 0.2f, 0.1f, 0.1f, 0.1f, 0.2f, 0.3f, 0.4f, 0.4f, 0.4f, 0.4f, 0.4f, 0.4f, 0.4f, 0.4f };
+        for (int k = 0; k < 17; k++)
+        {
+            int slot = (k + 18 - currentIndex) % 17;
+            iTween.MoveTo(cards[k].gameObject, iTween.Hash("x", pos[slot].x, "y", pos[slot].y, "z", pos[slot].z, "time", 0.5f, "delay", 0));
+            iTween.ScaleTo(cards[k].gameObject, iTween.Hash("x", scale[slot].x, "y", scale[slot].y, "z", scale[slot].z, "time", 0.5f, "delay", 0));
+            iTween.FadeTo(cards[k].gameObject, iTween.Hash("alpha", alpha[slot], "time", 0.5f, "delay", 0));
+        }
+    }
 }

@@ -188,6 +188,7 @@ public static void resetAll(){
 	public static void moreGames(){
 			if(!mgClcikedOnce){
 		WebViewTest.mee.myStart();
+		mgClcikedOnce=true;
 		}
 	}
 	
