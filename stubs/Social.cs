@@ -19,10 +19,7 @@ namespace Prime31
 	}
 }
 
-public class P31Error
-{
-	public string message;
-}
+public class P31Error { }
 
 public enum FacebookSessionDefaultAudience { Everyone }
 

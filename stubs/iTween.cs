@@ -8,8 +8,8 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { linear, spring, easeOutQuint, easeOutBack, easeInElastic }
-	public enum LoopType { none, loop, pingPong }
+	public enum EaseType { easeOutBack, easeInElastic }
+	public enum LoopType { pingPong }
 
 	enum Kind { Move, Scale, Fade }
 
