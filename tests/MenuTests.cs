@@ -40,13 +40,14 @@ public class MenuTests : Play
 	{
 		Boot();
 		Tap("LBoard");
-		Assert.Contains("PlayGames.authenticate", Printed());
-		Assert.DoesNotContain("showLeaderboard", Printed());
+		string printed = Printed();
+		Assert.Contains("PlayGames.authenticate", printed);
+		Assert.DoesNotContain("showLeaderboard", printed);
 		Host.Wait(0.1f);
 		Assert.True(GSConfig.isSignG);
 		Tap("LBoard");
 		Tap("Achivements");
-		string printed = Printed();
+		printed = Printed();
 		Assert.Contains("PlayGames.showLeaderboard YOUR_LEADERBOARD_ID", printed);
 		Assert.Contains("PlayGames.showAchievements", printed);
 	}
