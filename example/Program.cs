@@ -40,8 +40,10 @@ static class Program
 					foreach (GameObject g in Engine.Objects)
 					{
 						if (!g.activeInHierarchy) continue;
-						if (g.guiTexture && g.guiTexture.enabled) Console.WriteLine("  " + g.name + " " + g.guiTexture.GetScreenRect() + " alpha " + g.guiTexture.color.a);
-						else if (g.GetComponent<Collider>()) Console.WriteLine("  " + g.name + " " + g.GetComponent<Collider>().screenRect + " (3D)");
+						GUITexture t = g.guiTexture;
+						Collider c = g.GetComponent<Collider>();
+						if (t && t.enabled) Console.WriteLine("  " + g.name + " " + t.GetScreenRect() + " alpha " + t.color.a);
+						else if (c) Console.WriteLine("  " + g.name + " " + c.screenRect + " (3D)");
 					}
 					foreach (string label in GUI.labels) Console.WriteLine("  label " + label);
 					break;

@@ -168,7 +168,7 @@ namespace UnityEngine
 			if (Input.GetMouseButtonDown(0))
 			{
 				Collider c = Physics.Hit(Input.mousePosition);
-				if (c) foreach (MonoBehaviour b in Live()) if (b.gameObject == c.gameObject) Run(b, "OnMouseDown");
+				if (c) foreach (MonoBehaviour b in c.gameObject.GetComponents<MonoBehaviour>()) Run(b, "OnMouseDown");
 			}
 			foreach (MonoBehaviour b in Live()) Run(b, "Update");
 			foreach (Waiting w in waiting.ToArray())
