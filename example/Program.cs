@@ -42,8 +42,9 @@ static class Program
 						if (!g.activeInHierarchy) continue;
 						GUITexture t = g.guiTexture;
 						Collider c = g.GetComponent<Collider>();
-						if (t && t.enabled) Console.WriteLine("  " + g.name + " " + t.GetScreenRect() + " alpha " + t.color.a);
+						if (t) { if (t.enabled) Console.WriteLine("  " + g.name + " " + t.GetScreenRect() + " alpha " + t.color.a); }
 						else if (c) Console.WriteLine("  " + g.name + " " + c.screenRect + " (3D)");
+						else Console.WriteLine("  " + g.name + " at " + g.transform.position);
 					}
 					foreach (string label in GUI.labels) Console.WriteLine("  label " + label);
 					break;
