@@ -81,8 +81,7 @@ public class AdTests : Play
 		Printed();
 		Host.Wait(9.5f);
 		Assert.DoesNotContain("requestInterstital", Printed());
-		Host.Wait(1);
-		Host.Wait(5);
+		Host.Wait(6);
 		Assert.Single(Printed().Split('\n'), l => l.Contains("AdMob.requestInterstital"));
 	}
 

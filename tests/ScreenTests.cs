@@ -33,7 +33,7 @@ public class ScreenTests : Play
 		Host.Wait(1.1f);
 		Assert.Equal(2, obstacle.position.x, 0);
 		Host.Wait(10);
-		Assert.True(GameObject.Find("obstacle").GetComponent<wpobstacle>().enabled);
+		Assert.True(obstacle.GetComponent<wpobstacle>().enabled);
 		Assert.NotEqual(new Vector3(4, 0, 4), obstacle.position);
 	}
 
@@ -42,9 +42,9 @@ public class ScreenTests : Play
 	{
 		Boot();
 		Open("Level", 0);
-		GameObject.Find("obstacle").GetComponent<wpobstacle>().loop = false;
-		Host.Wait(15);
 		Transform obstacle = GameObject.Find("obstacle").transform;
+		obstacle.GetComponent<wpobstacle>().loop = false;
+		Host.Wait(15);
 		Vector3 stop = obstacle.position;
 		Assert.False(obstacle.GetComponent<wpobstacle>().enabled);
 		// Within its radius of the last waypoint, less the frame's step back towards waypoint 0.
