@@ -17,7 +17,7 @@ public class ScreenTests : Play
 		Open("BallSelect", 2);
 		Tap("ball1");
 		Assert.Equal("Loading", Scene);
-		Assert.Equal("ball3", ballselction.selectedball);
+		Assert.Equal("ball1", ballselction.selectedball);
 		Open("BallSelect", 2);
 		Tap("Home");
 		Assert.Equal("Menu", Scene);

@@ -163,9 +163,9 @@ public class ballselction : MonoBehaviour {
 		
 			if(hit.transform.name=="ball1"){
 			
+				selectedball = "ball1";
 				print("selectedball.."+selectedball);
 				
-				// Loading starts without setting selectedball here, so the earlier value stays.
 				Application.LoadLevel("Loading");
 				
 			}
