@@ -7,17 +7,14 @@ public class ScreenTests : Play
 	public void BallTapsGoToLoadingAndHomeToMenu()
 	{
 		Boot();
-		Open("BallSelect", 2);
-		Tap("ball2");
-		Assert.Equal("Loading", Scene);
-		Assert.Equal("ball2", ballselction.selectedball);
-		Open("BallSelect", 2);
-		Tap("ball3");
-		Assert.Equal("ball3", ballselction.selectedball);
-		Open("BallSelect", 2);
-		Tap("ball1");
-		Assert.Equal("Loading", Scene);
-		Assert.Equal("ball1", ballselction.selectedball);
+		// ball1 comes last, so its tap replaces an earlier pick.
+		foreach (string ball in new[] { "ball2", "ball3", "ball1" })
+		{
+			Open("BallSelect", 2);
+			Tap(ball);
+			Assert.Equal("Loading", Scene);
+			Assert.Equal(ball, ballselction.selectedball);
+		}
 		Open("BallSelect", 2);
 		Tap("Home");
 		Assert.Equal("Menu", Scene);
