@@ -18,9 +18,9 @@ public partial class TruckSelectionGUI : MonoBehaviour
 
         if (LevelSelectionObj.GetScreenRect().Contains(position) && !UnlockAllLevelsPopUp.isShowingUnlockPopup)
         {
-            // A card counts as centred only when its x equals 0.392 exactly, so a card still
+            // A card counts as centred only when its x equals Pos1_Level.x exactly, so a card still
             // tweening matches nothing and the tap selects no level.
-            if (Level_1.transform.position.x == 0.392f)
+            if (Level_1.transform.position.x == Pos1_Level.x)
             {
                 print("Level 1 Selected");
                 // Levelcom.Levelinc must be set before the Loading scene is requested, since it
@@ -28,7 +28,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                 Levelcom.Levelinc = 1;
                 Application.LoadLevel("Loading");
             }
-            if (Level_2.transform.position.x == 0.392f)
+            if (Level_2.transform.position.x == Pos1_Level.x)
             {
                 // PlayerPrefs.GetInt returns 0 for a missing key, so on a fresh install only level
                 // 1, which has no unlock check, can be started.
@@ -41,7 +41,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
             }
             //-----------------
 
-            if (Level_3.transform.position.x == 0.392f)
+            if (Level_3.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 3)
                 {
@@ -50,7 +50,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                 }
             }
 
-            if (Level_4.transform.position.x == 0.392f)
+            if (Level_4.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 4)
                 {
@@ -58,7 +58,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                     Application.LoadLevel("Loading");
                 }
             }
-            if (Level_5.transform.position.x == 0.392f)
+            if (Level_5.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >=5)
                 {
@@ -66,7 +66,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                     Application.LoadLevel("Loading");
                 }
             }
-            if (Level_6.transform.position.x == 0.392f)
+            if (Level_6.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 6)
                 {
@@ -74,7 +74,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                     Application.LoadLevel("Loading");
                 }
             }
-            if (Level_7.transform.position.x == 0.392f)
+            if (Level_7.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 7)
                 {
@@ -83,7 +83,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                 }
             }
             //-----------------
-            if (Level_8.transform.position.x == 0.392f)
+            if (Level_8.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 8)
                 {
@@ -91,7 +91,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                     Application.LoadLevel("Loading");
                 }
             }
-            if (Level_9.transform.position.x == 0.392f)
+            if (Level_9.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 9)
                 {
@@ -100,7 +100,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                 }
             }
             //-----------
-            if (Level_10.transform.position.x == 0.392f)
+            if (Level_10.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 10)
                 {
@@ -109,7 +109,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                 }
             }
 
-            if (Level_11.transform.position.x == 0.392f)
+            if (Level_11.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 11)
                 {
@@ -119,7 +119,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
             }
 
 
-            if (Level_12.transform.position.x == 0.392f)
+            if (Level_12.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 12)
                 {
@@ -127,7 +127,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                     Application.LoadLevel("Loading");
                 }
             }
-            if (Level_13.transform.position.x == 0.392f)
+            if (Level_13.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 13)
                 {
@@ -137,7 +137,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
             }
 
             //----------
-            if (Level_14.transform.position.x == 0.392f)
+            if (Level_14.transform.position.x == Pos1_Level.x)
             {
 
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 14)
@@ -146,7 +146,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                     Application.LoadLevel("Loading");
                 }
             }
-            if (Level_15.transform.position.x == 0.392f)
+            if (Level_15.transform.position.x == Pos1_Level.x)
             {
 
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 15)
@@ -157,7 +157,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
             }
             //---------
 
-            if (Level_16.transform.position.x == 0.392f)
+            if (Level_16.transform.position.x == Pos1_Level.x)
             {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 16)
                 {
@@ -165,7 +165,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
                     Application.LoadLevel("Loading");
                 }
             }
-			if (Level_17.transform.position.x == 0.392f)
+			if (Level_17.transform.position.x == Pos1_Level.x)
 			{
 				if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 17)
 				{
@@ -311,7 +311,7 @@ public partial class TruckSelectionGUI : MonoBehaviour
     void LevelMove()
     {
         iTween.ScaleTo(Level_1.gameObject, iTween.Hash("x", 0, "y", 0, "z", 1, "time", 0.3, "delay", 0.5, "easetype", "spring"));
-        // Only Level_1 moves on x, and that x decides whether it passes the 0.392 centre check.
+        // Only Level_1 moves on x, and that x decides whether it passes the front-slot check.
         iTween.MoveTo(Level_1.gameObject, iTween.Hash("x",Pos1_Level.x, "y", Pos1_Level.y, "z", Pos1_Level.z, "time", 1.5, "delay", 0.5));
         iTween.FadeTo(Level_1.gameObject, iTween.Hash("alpha", 1, "time", 1, "delay", 0.5));
 

@@ -59,8 +59,7 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 	
 	/// <summary>
 	/// Slot positions for the carousel. The z value sets draw order among GUITextures, so the front
-	/// slot at z 6 draws over its neighbours, which step down to 1 on each side. The x of 0.392
-	/// must match the check in Update.
+	/// slot at z 6 draws over its neighbours, which step down to 1 on each side.
 	/// </summary>
 	private Vector3 Pos1_Level = new Vector3(0.392f,0.15f,6f);
 	private Vector3 Pos2_Level = new Vector3(0.57f,0.15f,5f);
@@ -345,18 +344,17 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 		// This runs every frame, whether or not swipes are being read.
 		LevelSelMove();
 		if(IsLevelSelection){
-			// Swipes are re-armed only when some thumbnail's x equals 0.392 exactly, which is
-			// Pos1_Level.x. Because the comparison is exact, this literal and Pos1_Level.x must
-			// change together.
-			if(Level_1.transform.position.x==0.392f || Level_2.transform.position.x==0.392f 
-				|| Level_3.transform.position.x==0.392f || Level_4.transform.position.x==0.392f 
-				|| Level_5.transform.position.x==0.392f || Level_6.transform.position.x==0.392f 
-				|| Level_7.transform.position.x==0.392f || Level_8.transform.position.x==0.392f 
-				|| Level_9.transform.position.x==0.392f || Level_10.transform.position.x==0.392f 
-				|| Level_11.transform.position.x==0.392f || Level_12.transform.position.x==0.392f 
-				|| Level_13.transform.position.x==0.392f || Level_14.transform.position.x==0.392f 
-				|| Level_15.transform.position.x==0.392f || Level_16.transform.position.x==0.392f 
-				|| Level_17.transform.position.x==0.392f  ){
+			// Swipes are re-armed only when some thumbnail's x equals Pos1_Level.x exactly, that
+			// is, when a card stands in the front slot.
+			if(Level_1.transform.position.x==Pos1_Level.x || Level_2.transform.position.x==Pos1_Level.x 
+				|| Level_3.transform.position.x==Pos1_Level.x || Level_4.transform.position.x==Pos1_Level.x 
+				|| Level_5.transform.position.x==Pos1_Level.x || Level_6.transform.position.x==Pos1_Level.x 
+				|| Level_7.transform.position.x==Pos1_Level.x || Level_8.transform.position.x==Pos1_Level.x 
+				|| Level_9.transform.position.x==Pos1_Level.x || Level_10.transform.position.x==Pos1_Level.x 
+				|| Level_11.transform.position.x==Pos1_Level.x || Level_12.transform.position.x==Pos1_Level.x 
+				|| Level_13.transform.position.x==Pos1_Level.x || Level_14.transform.position.x==Pos1_Level.x 
+				|| Level_15.transform.position.x==Pos1_Level.x || Level_16.transform.position.x==Pos1_Level.x 
+				|| Level_17.transform.position.x==Pos1_Level.x  ){
 				sw =true;
 			}
 		}
